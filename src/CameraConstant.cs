@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class CameraConstant
+{
+	public static LookAheadY CurrentLookAhead = LookAheadY.None;
+}
