@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Base of the game's menu screens.
+/// </summary>
+public class SsBaseMenu : MonoBehaviour
+{
+}
