@@ -13,13 +13,13 @@ SceneManager.LoadScene("SplashScreen");
 SsSplashScreen splash = Object.FindObjectOfType<SsSplashScreen>();
 Engine.Frame(0.5f);
 Engine.Tap(splash.continueButton.gameObject);
-string blink = "";
+string blink = "a tap at 0.5s leaves the scene at " + SceneManager.GetActiveScene().name + "; label after each 0.5s:";
 for (int i = 0; i < 4; i++)
 {
     Engine.Frame(0.5f);
     blink += splash.tapToContinueLabel.enabled ? " on" : " off";
 }
-WriteLine("splash: a tap at 0.5s is ignored; label after each 0.5s:" + blink + "; tapping now");
+WriteLine("splash: " + blink + "; tapping now");
 Engine.Tap(splash.continueButton.gameObject);
 
 Engine.Frame(0.5f);

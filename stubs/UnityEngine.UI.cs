@@ -83,10 +83,13 @@ namespace UnityEngine.SceneManagement
     public static class SceneManager
     {
         static readonly Dictionary<string, Action> builders = new Dictionary<string, Action>();
+        static Scene active;
 
         public static event Action<Scene> sceneLoaded;
 
         public static void Register(string sceneName, Action build) { builders[sceneName] = build; }
+
+        public static Scene GetActiveScene() { return active; }
 
         /// <summary>
         /// Removes every object not kept by DontDestroyOnLoad, then builds the named scene.
@@ -94,9 +97,10 @@ namespace UnityEngine.SceneManagement
         public static void LoadScene(string sceneName)
         {
             Engine.Unload(false);
+            active = new Scene { name = sceneName };
             builders[sceneName]();
             if (sceneLoaded != null)
-                sceneLoaded(new Scene { name = sceneName });
+                sceneLoaded(active);
         }
     }
 }

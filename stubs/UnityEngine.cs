@@ -65,7 +65,7 @@ namespace UnityEngine
 
         /// <summary>
         /// Runs the component's constructor and, as the serializer does, gives each empty public or
-        /// [SerializeField] field of a [Serializable] class a new instance.
+        /// [SerializeField] field of a [Serializable] class a new instance, then calls Awake.
         /// </summary>
         public T AddComponent<T>() where T : Component
         {
@@ -81,6 +81,9 @@ namespace UnityEngine
                 }
             }
             components.Add(component);
+            MonoBehaviour behaviour = component as MonoBehaviour;
+            if (behaviour != null)
+                behaviour.Call("Awake");
             return component;
         }
 
@@ -267,6 +270,12 @@ namespace UnityEngine
         }
 
         public static void SetInt(string key, int value) { prefs[key] = value; }
+
+        public static string GetString(string key, string defaultValue)
+        {
+            object value;
+            return prefs.TryGetValue(key, out value) && value is string ? (string)value : defaultValue;
+        }
 
         public static void SetString(string key, string value) { prefs[key] = value; }
 
