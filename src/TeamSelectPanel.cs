@@ -72,8 +72,8 @@ public class TeamSelectPanel : MonoBehaviour
         lblTeamName.text = currentTeam.name.ToUpper();
 
         rating.setScaleX(currentTeam.RatingScale);
-		// The kit texture is looked up by team id, not by kitId.
-		kitMat.mainTexture = Methods.getTextureFromRes("Kits/kit_"+currentTeam.id);
+		// The kit texture is looked up by the team's kitId.
+		kitMat.mainTexture = Methods.getTextureFromRes("Kits/kit_"+currentTeam.kitId);
     }
 
     public void setModelActive(bool flag)

@@ -76,12 +76,12 @@ public class JobTests : SceneTest
         Assert.Equal("AFGHANISTAN", panel.lblTeamName.text);
         Assert.Equal(0.2f, panel.rating.localScale.x);
         Assert.Same(Resources.Load<Texture>("Kits/kit_1"), kit.mainTexture);
-        Assert.Same(Resources.Load<Texture>("Kits/kit_0"), Resources.Load<Material>("Kits/DisplayModel_1").mainTexture);
+        Assert.Same(Resources.Load<Texture>("Kits/kit_1"), Resources.Load<Material>("Kits/DisplayModel_1").mainTexture);
 
         Engine.Tap(panel.btnRight);
         Assert.Equal("ALBANIA", panel.lblTeamName.text);
         Assert.Equal(0.7f, panel.rating.localScale.x);
-        Assert.Same(Resources.Load<Texture>("Kits/kit_0"), kit.mainTexture);
+        Assert.Same(Resources.Load<Texture>("Kits/kit_1"), kit.mainTexture);
         Assert.Equal(new[] { 1, 0 }, chosen);
     }
 
