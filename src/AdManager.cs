@@ -189,7 +189,11 @@ public class AdManager : Singleton<AdManager>
     #region UNITY_AD
     void initUnityAds()
     {
+        #if UNITY_IPHONE
+        Advertisement.Initialize(UnityAdsIOS);
+        #else
         Advertisement.Initialize(UnityAdsAndroid);
+        #endif
     }
     #endregion
 
