@@ -58,7 +58,7 @@ public class CameraShake : Singleton<CameraShake>
     /// </summary>
     public void shake(Vector3 power)
     {
-        _camerPositionBeforeShake = transform.position;
+        _camerPositionBeforeShake = transform.position - _shakePosition;
         _velocity += power;
         if (SsMatchCamera.Instance.Cam.orthographic)
         {
