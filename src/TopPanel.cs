@@ -15,7 +15,7 @@ public class TopPanel : Singleton<TopPanel>
     /// </summary>
     void setVersionTag()
     {
-        lblVersion.text = "Version: " + Application.version.ToString();
+        lblVersion.text = "Version: " + Application.version;
     }
 
 
